@@ -515,9 +515,9 @@ namespace MyAddin4
                 }
 
                 // The tree is filled on this worker thread and then handed to the UI thread in one
-                // call. InvokeRequired is always true here because the method runs on its own
-                // thread.
-                if (treeView1.InvokeRequired)
+                // call. The form is asked, not the hidden treeView1, which has no handle yet and so
+                // answers false under Mono.
+                if (this.InvokeRequired)
                 {
                     // Add node to the TreeView control
                     this.treeView1.Invoke(new AddnodeDelegate(this.AddNode), new object[] {treeNode});
