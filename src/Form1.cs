@@ -59,9 +59,8 @@ namespace MyAddin4
             VSSItem vssItem = vssDatabase.get_VSSItem(itemname, false);
             try
             {
-                // Any failure while enumerating ends the listing for this project silently,
-                // including the abort requested through closeThread. Whatever was added so far
-                // stays in the tree.
+                // Any failure while enumerating ends the listing for this project and is shown.
+                // Whatever was added so far stays in the tree.
                 foreach (VSSItem item in vssItem.get_Items(false))
                 {
 
@@ -97,8 +96,10 @@ namespace MyAddin4
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "VSS Helper - Error");
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -182,51 +183,67 @@ namespace MyAddin4
 
         private void GetCheckOutByPath()
         {
-            // Find matches node Name, which holds the bare file name without the "~" marker, so an
-            // exact search finds checked-out files too. Matching is exact on the key, and every
-            // node with that name anywhere in the tree is checked.
-            TreeNode[] searchNode = treeView1.Nodes.Find(filePath, true);
-            string itemName = string.Empty;
-            FileObject checkoutObject = new FileObject();
-            if (searchNode.Length > 0)
+            try
             {
-                foreach (TreeNode node in searchNode)
+                // Find matches node Name, which holds the bare file name without the "~" marker, so an
+                // exact search finds checked-out files too. Matching is exact on the key, and every
+                // node with that name anywhere in the tree is checked.
+                TreeNode[] searchNode = treeView1.Nodes.Find(filePath, true);
+                string itemName = string.Empty;
+                FileObject checkoutObject = new FileObject();
+                if (searchNode.Length > 0)
                 {
-                    itemName = node.FullPath.ToString();
-                    checkoutObject = CheckOutBy(itemName);
-                    if (checkoutObject != null)
+                    foreach (TreeNode node in searchNode)
                     {
-                        DataRow dRow = ds.Tables[0].NewRow();
-                        dRow[0] = checkoutObject.FileName;
-                        dRow[1] = checkoutObject.FilePath;
-                        dRow[2] = checkoutObject.CheckedOutBy;
-                        ds.Tables[0].Rows.Add(dRow);
+                        itemName = node.FullPath.ToString();
+                        checkoutObject = CheckOutBy(itemName);
+                        if (checkoutObject != null)
+                        {
+                            DataRow dRow = ds.Tables[0].NewRow();
+                            dRow[0] = checkoutObject.FileName;
+                            dRow[1] = checkoutObject.FilePath;
+                            dRow[2] = checkoutObject.CheckedOutBy;
+                            ds.Tables[0].Rows.Add(dRow);
+                        }
                     }
                 }
-            }
-            // Thread safe invovation
-            if (panel3.InvokeRequired)
-            {
-                this.panel3.Invoke(new Panel3VisibleDelegate(this.Panel3Visible), new object[] { false });
-            }
-
-            if (cmdMap.InvokeRequired)
-            {
-                this.cmdMap.Invoke(new EnableConnectButtonDelegate(this.EnableConnectButton), new object[] { true });
-            }
-
-            // The grid is bound only when rows exist, so an empty result leaves the previous grid
-            // contents in place.
-            if (ds.Tables[0].Rows.Count > 0)
-            {
-                if (dataGridView1.InvokeRequired)
+                // Thread safe invovation
+                if (panel3.InvokeRequired)
                 {
-                    this.dataGridView1.Invoke(new DataGridViewAssignDelegate(this.DataGridViewAssign), new object[] { ds.Tables[0] });
+                    this.panel3.Invoke(new Panel3VisibleDelegate(this.Panel3Visible), new object[] { false });
+                }
+
+                if (cmdMap.InvokeRequired)
+                {
+                    this.cmdMap.Invoke(new EnableConnectButtonDelegate(this.EnableConnectButton), new object[] { true });
+                }
+
+                // The grid is bound only when rows exist, so an empty result leaves the previous grid
+                // contents in place.
+                if (ds.Tables[0].Rows.Count > 0)
+                {
+                    if (dataGridView1.InvokeRequired)
+                    {
+                        this.dataGridView1.Invoke(new DataGridViewAssignDelegate(this.DataGridViewAssign), new object[] { ds.Tables[0] });
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("No combinations found.", "VSS Helper");
                 }
             }
-            else
+            catch (Exception ex)
             {
-                MessageBox.Show("No combinations found.", "VSS Helper");
+                if (panel3.InvokeRequired)
+                {
+                    this.panel3.Invoke(new Panel3VisibleDelegate(this.Panel3Visible), new object[] { false });
+                }
+
+                if (cmdMap.InvokeRequired)
+                {
+                    this.cmdMap.Invoke(new EnableConnectButtonDelegate(this.EnableConnectButton), new object[] { true });
+                }
+                MessageBox.Show(ex.Message, "VSS Helper - Error");
             }
         }
 
@@ -241,12 +258,12 @@ namespace MyAddin4
                 FileObject checkoutObject = new FileObject();
 
                 TreeNodeCollection nodeCollection = treeView1.Nodes;
-                // With "*.*", every node is listed first. The code then still runs the start or
-                // end search below: "*.*" reduces to "." with the star at index 0, so files whose
-                // names end in "." can be added again.
+                // With "*.*", every node is listed and no start or end search runs below, since
+                // "*.*" reduces to "." with the star at index 0.
                 if (filePath == "*.*")
                 {
                     RecursiveSearchAll(nodeCollection);
+                    wildCharIndex = -1;
                 }
 
                 // filePath is overwritten here with the pattern minus its "*" and lowercased,
@@ -293,6 +310,15 @@ namespace MyAddin4
             }
             catch (Exception ex)
             {
+                if (panel3.InvokeRequired)
+                {
+                    this.panel3.Invoke(new Panel3VisibleDelegate(this.Panel3Visible), new object[] { false });
+                }
+
+                if (cmdMap.InvokeRequired)
+                {
+                    this.cmdMap.Invoke(new EnableConnectButtonDelegate(this.EnableConnectButton), new object[] { true });
+                }
                 MessageBox.Show(ex.Message, "VSS Helper - Error");
             }            
         }
@@ -396,9 +422,11 @@ namespace MyAddin4
         private FileObject CheckOutBy(string itemName)
         {
             // Tree text marks checked-out files with a leading "~"; FullPath is built from node
-            // Text, so the marker must be stripped before the path is used as a server spec. This
-            // removes every "~" in the path, not just the leading one.
-            itemName = itemName.Replace("~", "");
+            // Text, so the marker must be stripped before the path is used as a server spec. Only
+            // the file's own name, the last part of the path, can carry it.
+            int nameIndex = itemName.LastIndexOf(treeView1.PathSeparator) + 1;
+            if (itemName.IndexOf("~", nameIndex) == nameIndex)
+                itemName = itemName.Remove(nameIndex, 1);
             VSSItem file = vssDatabase.get_VSSItem(itemName, false);
             // Only non-zero item types are inspected for checkouts. Project nodes reach here from
             // RecursiveSearchAll and from name matches on folders, and return null.
@@ -425,8 +453,8 @@ namespace MyAddin4
             if (txtVSSFilePath.Text.Length > 0)
             {
                 projectPath = txtVSSFilePath.Text;
-                // The connected flag is set before the path is validated or the tree loads, so
-                // Find is allowed even if loading later fails.
+                // The connected flag is set before the path is validated or the tree loads and is
+                // cleared if the path is rejected, so Find is allowed even if loading later fails.
                 IsVSSConnected = true;
                 // ConvertSlash rewrites projectPath before the tree is loaded. A false return
                 // means the path ended in a separator, and in that case nothing is loaded.
@@ -442,6 +470,10 @@ namespace MyAddin4
                     txtVSSFilePath.Enabled = false;
                     Thread t = new System.Threading.Thread(ConnectToVSSDatabase);
                     t.Start();
+                }
+                else
+                {
+                    IsVSSConnected = false;
                 }
             }
             else

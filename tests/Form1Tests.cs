@@ -151,6 +151,14 @@ public class Form1Tests
             DataGridView grid = Get<DataGridView>(form, "dataGridView1");
             Assert.Equal(new[] { "File Name", "File Path", "Checked out by" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
             Assert.Equal("1 record(s) found", Get<Label>(form, "lblRecordCount").Text);
+
+            // Renamed on the server since Connect: each search shows the error and gives the buttons back.
+            File.WriteAllText("test-db.xml", Database.Replace("Util.cs", "Tool.cs"));
+            foreach (string name in new[] { "Util.cs", "util*" })
+            {
+                Assert.Equal(new[] { "VSS Helper - Error: SourceSafe item not found: $\\App\\Lib\\Util.cs" }, Find(form, name, rows));
+                Assert.True(Get<Button>(form, "cmdFind").Enabled && Get<Button>(form, "cmdMap").Enabled && !Get<Panel>(form, "panel3").Visible);
+            }
         }
     }
 

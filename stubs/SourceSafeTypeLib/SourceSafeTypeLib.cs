@@ -22,14 +22,22 @@ namespace SourceSafeTypeLib
 
     public class VSSDatabaseClass : VSSDatabase
     {
-        private XmlElement root;
+        private string database;
 
         public void Open(string database, string userName, string password)
+        {
+            this.database = database;
+            Root();
+        }
+
+        // The file is read again on every lookup, as a server's database is, so that items added,
+        // deleted or renamed since Open are seen.
+        private XmlElement Root()
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(database);
-            root = xmlDoc.DocumentElement;
+            return xmlDoc.DocumentElement;
         }
 
         // "/" and "\" both separate the parts of a spec; empty parts are skipped.
@@ -38,7 +46,7 @@ namespace SourceSafeTypeLib
             string[] parts = spec.Split(new char[] { '/', '\\' }, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 0 || parts[0] != "$")
                 throw new ArgumentException("Invalid SourceSafe path: " + spec);
-            XmlElement element = root;
+            XmlElement element = Root();
             string itemSpec = "$";
             for (int i = 1; i < parts.Length; i++)
             {
