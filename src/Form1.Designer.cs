@@ -68,7 +68,7 @@ namespace MyAddin4
             this.cmdFind.TabIndex = 1;
             this.cmdFind.Text = "Find";
             this.cmdFind.UseVisualStyleBackColor = true;
-            this.cmdFind.Click += new System.EventHandler(this.button2_Click);
+            this.cmdFind.Click += new System.EventHandler(this.cmdFind_Click);
             // 
             // txtVSSFilePath
             // 

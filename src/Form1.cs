@@ -102,7 +102,7 @@ namespace MyAddin4
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void cmdFind_Click(object sender, EventArgs e)
         {
             if (IsVSSConnected == false)
             {
