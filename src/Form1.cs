@@ -428,9 +428,9 @@ namespace MyAddin4
             if (itemName.IndexOf("~", nameIndex) == nameIndex)
                 itemName = itemName.Remove(nameIndex, 1);
             VSSItem file = vssDatabase.get_VSSItem(itemName, false);
-            // Only non-zero item types are inspected for checkouts. Project nodes reach here from
+            // Only files are inspected for checkouts. Project nodes reach here from
             // RecursiveSearchAll and from name matches on folders, and return null.
-            if (file.Type != 0) // 0 = folder, 1 = file.
+            if (file.Type != (int)VSSItemType.VSSITEM_PROJECT)
             {
                 if (file.IsCheckedOut > 0)
                 {
