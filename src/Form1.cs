@@ -195,7 +195,7 @@ namespace MyAddin4
                 {
                     foreach (TreeNode node in searchNode)
                     {
-                        itemName = node.FullPath.ToString();
+                        itemName = node.FullPath;
                         checkoutObject = CheckOutBy(itemName);
                         if (checkoutObject != null)
                         {
@@ -331,7 +331,7 @@ namespace MyAddin4
             {
                 if (node.Name.ToLower().StartsWith(filePath)) // To fetch all files of given type
                 {
-                    itemName = node.FullPath.ToString();
+                    itemName = node.FullPath;
                     checkoutObject = CheckOutBy(itemName);
                     if (checkoutObject != null)
                     {
@@ -355,7 +355,7 @@ namespace MyAddin4
             {
                 if (node.Name.ToLower().EndsWith(filePath)) // To fetch all files of given type
                 {
-                    itemName = node.FullPath.ToString();
+                    itemName = node.FullPath;
                     checkoutObject = CheckOutBy(itemName);
                     if (checkoutObject != null)
                     {
@@ -379,7 +379,7 @@ namespace MyAddin4
             {
                 if (node.Name.ToLower().Contains(filePath)) // To fetch all files of given type
                 {
-                    itemName = node.FullPath.ToString();
+                    itemName = node.FullPath;
                     checkoutObject = CheckOutBy(itemName);
                     if (checkoutObject != null)
                     {
@@ -404,7 +404,7 @@ namespace MyAddin4
             FileObject checkoutObject = new FileObject();
             foreach (TreeNode node in nodeCollection)
             {
-                itemName = node.FullPath.ToString();
+                itemName = node.FullPath;
                 checkoutObject = CheckOutBy(itemName);
                 if (checkoutObject != null)
                 {
