@@ -152,11 +152,11 @@ namespace MyAddin4
                 }
 
                 int indexVal = filePath.IndexOf("*");// get index of wild char search
-                int lastCharIndex = filePath.Length; // get last char index val
+                int filePathLength = filePath.Length; // get length of the search string
                 // A star is accepted only at index 0 or at the last index. For example, in "ab*c"
                 // the star is at index 2 while the length is 4, so the search is rejected. "*.*"
                 // passes because its first star is at index 0.
-                if (!((indexVal == -1) || (indexVal == 0) || (indexVal == lastCharIndex - 1))) // check wether the search is at middle
+                if (!((indexVal == -1) || (indexVal == 0) || (indexVal == filePathLength - 1))) // check wether the search is at middle
                 {
                     MessageBox.Show(this, "Try giving as these: \r key*  - to display files starting with 'key' \r *word - to search files ending with 'word'.", "VSS Helper - Incorrect search string");
                     return;
